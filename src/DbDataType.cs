@@ -18,6 +18,7 @@ namespace NetSQL
         String = 7,
         Date = 8,
         DateTime = 9,
-        Float = 10
+        Float = 10,
+        NCHAR = 11
     }
 }
