@@ -68,6 +68,11 @@ namespace NetSQL.Tests
             Assert.True(noCallback.AsyncWaitHandle.WaitOne(5000));
             Assert.True(noCallback.IsCompleted);
             Assert.Equal(15, noCallback.Result);
+
+            MessageHandlerAsyncResult failed = handler.BeginProcessCommand(1, null, null, "not a number");
+            Assert.True(failed.AsyncWaitHandle.WaitOne(5000));
+            Assert.True(failed.IsCompleted);
+            Assert.Null(failed.Result);
         }
         #endregion Tests
     }

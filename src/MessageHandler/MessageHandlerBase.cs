@@ -33,6 +33,11 @@ namespace NetSQL.MessageHandler
             {
                 asyncResult.Result = ProcessCommand(asyncResult.MessageId, asyncResult.pars);
             }            
+            catch (Exception)
+            {
+                // A command that throws on the pool thread leaves Result null rather than ending
+                // the process.
+            }
             finally
             {
                 // Complete runs even when ProcessCommand throws, so waiters are never left
