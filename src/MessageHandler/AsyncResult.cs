@@ -14,12 +14,12 @@ namespace NetSQL.MessageHandler
         private ManualResetEvent _waitHandle = new ManualResetEvent(false);
         private volatile bool _isCompleted;
 
-        #region Instructor
+        #region Constructor
         /// <summary>
         /// The callback may be null; the state is handed back through AsyncState.
         /// </summary>
         public AsyncResult(AsyncCallback callback, object state) { _callback = callback; _asyncState = state; }
-        #endregion Instructor
+        #endregion Constructor
         #region Methods
         /// <summary>
         /// Marks the call completed, releases every waiting thread, then calls the callback, if any.

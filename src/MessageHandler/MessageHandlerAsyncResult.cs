@@ -13,12 +13,12 @@ namespace NetSQL.MessageHandler
         private object[] _pars;
         private object _result;
 
-        #region Instructor
+        #region Constructor
         /// <summary>
         /// The state is stored here as well as passed to the base class, so State reads this copy.
         /// </summary>
         public MessageHandlerAsyncResult(int messageId, AsyncCallback callback, object state, params object[] pars) : base(callback, state) { _messageId = messageId; _state = state; _pars = pars; }
-        #endregion Instructor
+        #endregion Constructor
         #region Accessors
         /// <summary>
         /// Get/Set the result returned by the message hadler.

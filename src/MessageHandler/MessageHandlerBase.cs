@@ -7,12 +7,12 @@ namespace NetSQL.MessageHandler
     /// </summary>
     public abstract class MessageHandlerBase : IMessageHandler
     {
-        #region Instructor
+        #region Constructor
         /// <summary>
         /// Subclasses supply ProcessCommand; this base class only adds the asynchronous wrapper.
         /// </summary>
         protected MessageHandlerBase() { }
-        #endregion Instructor
+        #endregion Constructor
         #region Methods
         /// <summary>
         /// Process message asynchronously.
