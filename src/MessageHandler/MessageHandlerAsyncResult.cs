@@ -21,7 +21,7 @@ namespace NetSQL.MessageHandler
         #endregion Constructor
         #region Accessors
         /// <summary>
-        /// Get/Set the result returned by the message hadler.
+        /// Get/Set the result returned by the message handler.
         /// </summary>
         public object Result { get { return _result; } set { _result = value; } }
         /// <summary>
